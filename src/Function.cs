@@ -175,28 +175,28 @@ public class Function
 			// written.
 			foreach (XmlElement xe in xmlDoc.GetElementsByTagName("data"))
 			{
-				string strSchame = xe.GetAttribute("android:scheme");
-				if(strSchame.Contains(REPLACE_NAME))
+				string strScheme = xe.GetAttribute("android:scheme");
+				if(strScheme.Contains(REPLACE_NAME))
 				{
-					xe.SetAttribute("android:scheme",strSchame.Replace(REPLACE_NAME,packageName));
+					xe.SetAttribute("android:scheme",strScheme.Replace(REPLACE_NAME,packageName));
 				}
 			}
 
 			foreach (XmlElement xe in xmlDoc.GetElementsByTagName("data"))
 			{
-				string strSchame = xe.GetAttribute("android:host");
-				if(strSchame.Contains(REPLACE_NAME))
+				string strHost = xe.GetAttribute("android:host");
+				if(strHost.Contains(REPLACE_NAME))
 				{
-					xe.SetAttribute("android:host",strSchame.Replace(REPLACE_NAME,packageName));
+					xe.SetAttribute("android:host",strHost.Replace(REPLACE_NAME,packageName));
 				}
 			}
 
 			foreach (XmlElement xe in xmlDoc.GetElementsByTagName("provider"))
 			{
-				string strSchame = xe.GetAttribute("android:authorities");
-				if(strSchame.Contains(REPLACE_NAME))
+				string strAuthorities = xe.GetAttribute("android:authorities");
+				if(strAuthorities.Contains(REPLACE_NAME))
 				{
-					xe.SetAttribute("android:authorities",strSchame.Replace(REPLACE_NAME,packageName));
+					xe.SetAttribute("android:authorities",strAuthorities.Replace(REPLACE_NAME,packageName));
 				}
 			}
 
