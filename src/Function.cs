@@ -221,7 +221,7 @@ public class Function
 	//更新友盟key到manifest, <key android:scheme="tencent${UMENG_QQ_KEY}"/>
 	public static void UpdateUmengShareQQKey(string xmlPath,string qqKey)
 	{
-		const string REPLACE_NAME = "com.umeng.qq.tencent.AuthActivity";
+		const string ACTIVITY_NAME = "com.umeng.qq.tencent.AuthActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -234,7 +234,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					// SelectSingleNode returns null when the activity has no intent-filter, which
 					// makes the loop below throw; every child of the filter must be an element, or
@@ -258,7 +258,7 @@ public class Function
 
 	public static void UpdateCcpayGameId(string xmlPath,string gameId)
 	{
-		const string REPLACE_NAME = "com.lion.ccpay.app.user.QQPayActivity";
+		const string ACTIVITY_NAME = "com.lion.ccpay.app.user.QQPayActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -269,7 +269,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					XmlNode node = xe.SelectSingleNode("intent-filter");
 					foreach (XmlElement xe2 in node.ChildNodes)
@@ -288,7 +288,7 @@ public class Function
 
 	public static void UpdateYYBQQPayId(string xmlPath,string qqId)
 	{
-		const string REPLACE_NAME = "com.tencent.tauth.AuthActivity";
+		const string ACTIVITY_NAME = "com.tencent.tauth.AuthActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -299,7 +299,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					XmlNode node = xe.SelectSingleNode("intent-filter");
 					foreach (XmlElement xe2 in node.ChildNodes)
@@ -318,7 +318,7 @@ public class Function
 
 	public static void UpdateYYBWeixinPayId(string xmlPath,string weixinId)
 	{
-		const string REPLACE_NAME = ".wxapi.YYBWXEntryActivity";
+		const string ACTIVITY_NAME = ".wxapi.YYBWXEntryActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -329,7 +329,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					XmlNode node = xe.SelectSingleNode("intent-filter");
 					foreach (XmlElement xe2 in node.ChildNodes)
@@ -348,7 +348,7 @@ public class Function
 
 	public static void UpdateQihooAppKey(string xmlPath,string appKey)
 	{
-		const string REPLACE_NAME = "com.qihoo.gamecenter.sdk.activity.QhDeepLinkActivity";
+		const string ACTIVITY_NAME = "com.qihoo.gamecenter.sdk.activity.QhDeepLinkActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -359,7 +359,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					XmlNode node = xe.SelectSingleNode("intent-filter");
 					foreach (XmlElement xe2 in node.ChildNodes)
@@ -380,7 +380,7 @@ public class Function
 
 	public static void UpdateDownjoyAppId(string xmlPath,string appId)
 	{
-		const string REPLACE_NAME = "com.downjoy.activity.SdkActivity";
+		const string ACTIVITY_NAME = "com.downjoy.activity.SdkActivity";
 		if(File.Exists(xmlPath))
 		{
 			XmlDocument xmlDoc = new XmlDocument();
@@ -391,7 +391,7 @@ public class Function
 			foreach (XmlElement xe in nodeList)
 			{
 				string strName = xe.GetAttribute("android:name");
-				if(strName.Contains(REPLACE_NAME))
+				if(strName.Contains(ACTIVITY_NAME))
 				{
 					XmlNode node = xe.SelectSingleNode("intent-filter");
 					foreach (XmlElement xe2 in node.ChildNodes)
